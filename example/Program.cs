@@ -1,0 +1,16 @@
+// The start, doing Unity's part: it builds what the scenes hold and plays them.
+using UnityEngine;
+
+public static class Program {
+	public static void Main() {
+		Player.scenes["start"] = () => {
+			var camera = new GameObject("Main Camera");
+			camera.AddComponent<Camera>();
+			// centerImage's Start sends fadeOut before FadeInOut's Start sets fadeIn: the screen fades in.
+			camera.AddComponent<centerImage>();
+			camera.AddComponent<FadeInOut>().fadeOutTexture = new Texture2D { name = "blank" };
+		};
+		Player.scenes["arNano"] = () => new GameObject("AR").AddComponent<mainAR>();
+		Player.Play("start", 10, 0.25f);
+	}
+}
