@@ -6,9 +6,8 @@ public static class Program {
 		Player.scenes["start"] = () => {
 			var camera = new GameObject("Main Camera");
 			camera.AddComponent<Camera>();
-			// centerImage's Start sends fadeOut before FadeInOut's Start sets fadeIn: the screen fades in.
-			camera.AddComponent<centerImage>();
 			camera.AddComponent<FadeInOut>().fadeOutTexture = new Texture2D { name = "blank" };
+			camera.AddComponent<centerImage>();
 		};
 		Player.scenes["arNano"] = () => new GameObject("AR").AddComponent<mainAR>();
 		Player.Play("start", 10, 0.25f);

@@ -18,7 +18,8 @@ public class FadeInOut : MonoBehaviour {
 	void OnGUI(){
 
 		// At 0.3 per second a full fade takes about 3.3 seconds.
-		alpha += fadeDir * fadeSpeed * Time.deltaTime;
+		if (Event.current.type == EventType.Repaint)
+			alpha += fadeDir * fadeSpeed * Time.deltaTime;
 	
 		alpha = Mathf.Clamp01(alpha);
 

@@ -46,7 +46,7 @@ public class centerImage : MonoBehaviour {
 	/// </summary>
 	IEnumerator Start () {
 
-		((Component)Camera.main).SendMessage("fadeOut");
+		((Component)Camera.main).SendMessage("fadeIn");
 		
 			WebCamDevice[] devices = WebCamTexture.devices;
 			if(devices.Length == 0) {

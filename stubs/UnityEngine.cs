@@ -21,8 +21,7 @@ namespace UnityEngine {
 	}
 
 	public static class Random {
-		static System.Random random = new();
-		public static int Range(int min, int max) => random.Next(min, max);
+		public static int Range(int min, int max) => System.Random.Shared.Next(min, max);
 	}
 
 	public static class Debug {
@@ -44,17 +43,18 @@ namespace UnityEngine {
 	}
 
 	public static class Resources {
-		public static Object Load(string path) {
-			var found = Directory.GetFiles(AppContext.BaseDirectory + "Resources", path + ".*").Any();
-			return found ? new Texture2D { name = path } : null;
-		}
+		public static Object Load(string path) =>
+			Directory.GetFiles(AppContext.BaseDirectory + "Resources", path + ".*").Any() ? new Texture2D { name = path } : null;
 	}
+
+	public enum EventType { Layout, Repaint }
+	public record Event(EventType type) { public static Event current; }
 
 	public static class GUI {
 		public static Color color;
 		public static int depth;
 		public static void DrawTexture(Rect r, Texture2D image) {
-			Console.WriteLine($"{Time.time}s draw {image.name} ({r.x}, {r.y}, {r.width}, {r.height}) alpha {color.a:0.###} depth {depth}");
+			if (Event.current.type == EventType.Repaint) Console.WriteLine($"{Time.time}s draw {image.name} ({r.x}, {r.y}, {r.width}, {r.height}) alpha {color.a:0.###} depth {depth}");
 		}
 	}
 
@@ -77,10 +77,9 @@ namespace UnityEngine {
 			return GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);
 		}
 	}
-	public class Behaviour : Component {}
-	public class MonoBehaviour : Behaviour {}
+	public class MonoBehaviour : Component {}
 
-	public class Camera : Behaviour {
+	public class Camera : Component {
 		public static Camera main => Player.Components().OfType<Camera>().FirstOrDefault();
 	}
 
@@ -90,7 +89,7 @@ namespace UnityEngine {
 		public static void LoadLevel(string name) => Player.pending = name;
 	}
 
-	// The player loop, Unity's part, at a fixed frame time as Time.captureFramerate gives.
+	// Unity's player loop, at a fixed frame time as Time.captureFramerate gives.
 	public static class Player {
 		public static Dictionary<string, Action> scenes = new();
 		internal static List<GameObject> scene = new();
@@ -107,11 +106,13 @@ namespace UnityEngine {
 					coroutines.Remove(due);
 					Step(due.routine);
 				}
-				foreach (var script in Components().OfType<MonoBehaviour>()) {
-					GUI.color = new Color(1, 1, 1, 1);	// each OnGUI starts from Unity's defaults
-					GUI.depth = 0;
-					script.Call("OnGUI");
-				}
+				foreach (var type in Enum.GetValues<EventType>())
+					foreach (var script in Components().OfType<MonoBehaviour>()) {
+						Event.current = new(type);
+						GUI.color = new Color(1, 1, 1, 1);	// each OnGUI starts from Unity's defaults
+						GUI.depth = 0;
+						script.Call("OnGUI");
+					}
 			}
 		}
 

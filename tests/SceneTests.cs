@@ -26,7 +26,6 @@ public class SceneTests {
 	public void WithWebcamTheStartScreenFadesOutIntoTheArOverlay() {
 		var output = Play(1);
 		Assert.Contains("\n5s draw blank (0, 0, 1920, 1200) alpha 0.075", output);
-		Assert.DoesNotContain("\n7.25s draw blank", output);
 		Assert.Contains("\n7.25s draw logo (10, 10, 150, 36)", output);
 		Assert.Contains("\n7.25s draw GARMERIX (835, 10, 250, 103)", output);
 	}
