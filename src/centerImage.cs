@@ -46,7 +46,7 @@ public class centerImage : MonoBehaviour {
 	/// </summary>
 	IEnumerator Start () {
 
-		((Component)Camera.main).SendMessage("fadeIn");
+		Camera.main.SendMessage("fadeIn");
 		
 			WebCamDevice[] devices = WebCamTexture.devices;
 			if(devices.Length == 0) {
@@ -63,7 +63,7 @@ public class centerImage : MonoBehaviour {
 					// before loading.
 					yield return new WaitForSeconds (5);	
 
-					((Component)Camera.main).SendMessage("fadeOut");
+					Camera.main.SendMessage("fadeOut");
 					yield return new WaitForSeconds (2);	
 
 					Application.LoadLevel("arNano");
