@@ -3,7 +3,7 @@ using UnityEngine;
 public class mainAR : MonoBehaviour {
 	
 	public Texture2D logo;
-	public Texture2D pd;
+	public Texture2D title;
 	
 	
 	void OnGUI(){
@@ -15,15 +15,15 @@ public class mainAR : MonoBehaviour {
 		// Both textures are reloaded on every GUI pass and drawn only when both exist.
 		logo = (Texture2D)Resources.Load("logo"); 
 
-		pd = (Texture2D)Resources.Load("GARMERIX"); 
+		title = (Texture2D)Resources.Load("GARMERIX"); 
 
 		
-		if( (logo) && (pd))
+		if( (logo) && (title))
 		{
 			Debug.Log ("Loading logo and title");
 			GUI.DrawTexture(new Rect(10, 10, 150, 36), logo);
 			// Subtracting half the 250 width centres the title horizontally.
-			GUI.DrawTexture(new Rect(w/2-125, 10, 250, 103), pd);
+			GUI.DrawTexture(new Rect(w/2-125, 10, 250, 103), title);
 		}
 		else
 			Debug.Log ("CError, no logo found");
