@@ -8,7 +8,6 @@ public class mainAR : MonoBehaviour {
 	
 	void OnGUI(){
 		
-		var h = Screen.height;// get current height of screen
 		var w = Screen.width;// get current width of screen
 		
 		
