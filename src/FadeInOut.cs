@@ -7,7 +7,7 @@ using UnityEngine;
 public class FadeInOut : MonoBehaviour {
 
 	public Texture2D fadeOutTexture;	// Texture drawn during the fading
-	public float fadeSpeed = 0.3f;		// photo alpha variance
+	public float fadeSpeed = 0.3f;		// alpha change per second
 
 	public int drawDepth = -1000;		// low number means it's drawn on top
 	
