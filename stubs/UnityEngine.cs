@@ -106,13 +106,14 @@ namespace UnityEngine {
 					coroutines.Remove(due);
 					Step(due.routine);
 				}
-				foreach (var type in Enum.GetValues<EventType>())
+				foreach (var type in Enum.GetValues<EventType>()) {
+					Event.current = new(type);
 					foreach (var script in Components().OfType<MonoBehaviour>()) {
-						Event.current = new(type);
 						GUI.color = new Color(1, 1, 1, 1);	// each OnGUI starts from Unity's defaults
 						GUI.depth = 0;
 						script.Call("OnGUI");
 					}
+				}
 			}
 		}
 
